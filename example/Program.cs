@@ -37,7 +37,7 @@ public static class Program
 
     public static void Frame(TopDownControler player)
     {
-        Send(player, "Update");
+        Send(player, "FixedUpdate");
         Send(Scrolling.INSTANCE, "Update");
         Vector2 velocity = player.GetComponent<Rigidbody2D>().velocity;
         Vector3 pos = player.transform.position;

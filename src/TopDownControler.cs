@@ -106,8 +106,8 @@ public class TopDownControler : MonoBehaviour
         }
 
         Vector2 velocity = m_RigidBody.velocity;
-        // Keeps 80% of the current velocity and adds 20% of the target each frame, which smooths
-        // starts and stops.
+        // Keeps 80% of the current velocity and adds 20% of the target each physics step, which
+        // smooths starts and stops.
         velocity.x = Mathf.Lerp(m_Speed * Time.deltaTime * h, velocity.x, 0.8f);
         velocity.y = Mathf.Lerp(m_Speed * Time.deltaTime * v, velocity.y, 0.8f);
         m_RigidBody.velocity = velocity;
@@ -130,7 +130,7 @@ public class TopDownControler : MonoBehaviour
 
     }
 
-    void Update()
+    void FixedUpdate()
     {
         // No movement or animation until scrolling has started.
         if (!Scrolling.INSTANCE.m_Started)
