@@ -19,7 +19,7 @@ public class TopDownControler : MonoBehaviour
 
     Rigidbody2D m_RigidBody;
     public Animator m_PlayerDisplayAnimator;
-    float _PRevX = 0;
+    float m_PrevX = 0;
 
 
 	void Awake()
@@ -44,19 +44,19 @@ public class TopDownControler : MonoBehaviour
             h = 0.0f;
             v = 0.0f;
         }
-        else if (h >= 0.1f && _PRevX < 0.1f)
+        else if (h >= 0.1f && m_PrevX < 0.1f)
         {
             m_PlayerDisplayAnimator.SetTrigger("GoForward");
             m_PlayerDisplayAnimator.SetBool("IsIdle", false);
         }
-        else if (h <= -0.1f && _PRevX > -0.1f)
+        else if (h <= -0.1f && m_PrevX > -0.1f)
         {
             m_PlayerDisplayAnimator.SetTrigger("GoBackward");
             m_PlayerDisplayAnimator.SetBool("IsIdle", false);
         }
         // Stored before the bound clamps zero h, so a held stick at a bound does not re-fire the
         // trigger.
-        _PRevX = h;
+        m_PrevX = h;
 
         // Fraction of the way from m_MinX to m_MaxX, e.g. x=3 with bounds 0..10 gives 0.3; it can
         // leave 0..1 before the clamp below runs.
