@@ -122,7 +122,7 @@ public class TopDownControler : MonoBehaviour
 
         if(sum > 0.9f)
         {
-            Vector3 angle = new Vector3(0.0f, 0.0f, Mathf.Atan2(v, h) * 180.0f / 3.14159265359f);
+            Vector3 angle = new Vector3(0.0f, 0.0f, Mathf.Atan2(v, h) * 180.0f / Mathf.PI);
 
             angle.z -= 90.0f;
             transform.eulerAngles = angle;

@@ -26,6 +26,7 @@ namespace UnityEngine
 
     public static class Mathf
     {
+        public const float PI = System.MathF.PI;
         public static float Abs(float f) => System.Math.Abs(f);
         public static float Atan2(float y, float x) => System.MathF.Atan2(y, x);
         public static float Lerp(float a, float b, float t) => a + (b - a) * System.Math.Clamp(t, 0.0f, 1.0f);
